@@ -15,7 +15,7 @@ public static class ExternalSynchroAbstractEvent
     /// <summary>
     /// A null ErrorMessage reports success; any text reports that the batch failed.
     /// </summary>
-    public sealed record Ack : CorrelatedByGuid, Bus.Contracts.IAck
+    public sealed record Ack : CorrelatedByGuid, Interfaces.IAck
     {
         public string? ErrorMessage { get; set; }
     }

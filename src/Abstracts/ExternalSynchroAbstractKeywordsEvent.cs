@@ -24,7 +24,7 @@ public static class ExternalSynchroAbstractKeywordsEvent
         }
     }
 
-    public sealed record Ack : CorrelatedByGuid, Bus.Contracts.IAck
+    public sealed record Ack : CorrelatedByGuid, Interfaces.IAck
     {
         public string? ErrorMessage { get; set; }
     }

@@ -1,6 +1,6 @@
 using dalrimex.Bus.Contracts;
 using dalrimex.Bus.Saga.Contracts;
-using Settables;
+using dalrimex.ExternalSynchro.Core.Interfaces;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;

@@ -1,7 +1,6 @@
 using dalrimex.Bus.Contracts;
 using dalrimex.Bus.Saga.Contracts;
 using dalrimex.CustomField.Core.Domain.Forms;
-using dalrimex.CustomField.Core.Domain.Forms.DisplayConfigurations;
 using dalrimex.ExternalSynchro.Core.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,7 +1,6 @@
 using dalrimex.Bus.Contracts;
 using dalrimex.Bus.Saga.Contracts;
 using dalrimex.ExternalSynchro.Core.Interfaces;
-using Settables;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

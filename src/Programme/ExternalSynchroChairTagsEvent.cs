@@ -8,7 +8,7 @@ public static class ExternalSynchroChairTagsEvent
         Guid EventId,
         IEnumerable<Data> Data
     );
-    public sealed record Ack : CorrelatedByGuid, Bus.Contracts.IAck
+    public sealed record Ack : CorrelatedByGuid, Interfaces.IAck
     {
         public string? ErrorMessage { get; set; }
     }

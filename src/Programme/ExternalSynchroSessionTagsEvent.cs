@@ -1,5 +1,6 @@
 using dalrimex.Bus.Contracts;
 using dalrimex.Bus.Saga.Contracts;
+using dalrimex.ExternalSynchro.Core.Interfaces;
 
 namespace dalrimex.ExternalSynchro.Core.Programme;
 

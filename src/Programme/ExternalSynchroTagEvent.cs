@@ -1,6 +1,5 @@
 using OneOf;
 using dalrimex.Bus.Contracts;
-using dalrimex.Bus.Faults;
 using dalrimex.ExternalSynchro.Core.Interfaces;
 using dalrimex.Bus.Saga.Contracts;
 using System.Text.Json.Serialization;

@@ -1,7 +1,5 @@
 namespace dalrimex.ExternalSynchro.Core.Programme.GarnoLix;
 
-using dalrimex.ExternalSynchro.Core.Programme.GarnoLixEventHandling;
-using dalrimex.ExternalSynchro.Core.Programme.GarnoLixNotification;
 
 /// <include
 ///     file="Documentation/Programme/GarnoLix/ExternalSynchroSpeakerEvent.xml"

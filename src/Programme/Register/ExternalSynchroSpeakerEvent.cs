@@ -1,4 +1,3 @@
-using dalrimex.Programme.Core.Domain.SessionsSpeakers;
 
 namespace dalrimex.ExternalSynchro.Core.Programme.Register;
 

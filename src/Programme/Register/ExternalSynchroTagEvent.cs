@@ -1,4 +1,3 @@
-using dalrimex.Programme.Core.Domain.SessionsTags;
 
 namespace dalrimex.ExternalSynchro.Core.Programme.Register;
 

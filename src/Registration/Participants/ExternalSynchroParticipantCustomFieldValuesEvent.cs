@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using dalrimex.Bus.Contracts;
 using dalrimex.Bus.Saga.Contracts;
+using dalrimex.ExternalSynchro.Core.Interfaces;
 
 namespace dalrimex.ExternalSynchro.Core.Registration.Participants;
 

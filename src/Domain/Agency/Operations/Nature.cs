@@ -1,0 +1,5 @@
+namespace dalrimex.Agency.Core.Domain.Operations;
+
+public enum Nature
+{
+}

@@ -1,0 +1,5 @@
+namespace dalrimex.Agency.Core.Domain.Tickets;
+
+public enum TicketCategory
+{
+}

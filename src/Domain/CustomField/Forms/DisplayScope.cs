@@ -1,0 +1,5 @@
+namespace dalrimex.CustomField.Core.Domain.Forms;
+
+public enum DisplayScope
+{
+}

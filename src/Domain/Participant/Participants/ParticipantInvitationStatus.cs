@@ -1,0 +1,5 @@
+namespace dalrimex.Participant.Core.Domain.Participants;
+
+public enum ParticipantInvitationStatus
+{
+}

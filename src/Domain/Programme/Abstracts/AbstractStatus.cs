@@ -1,0 +1,5 @@
+namespace dalrimex.Programme.Core.Domain.Abstracts.Abstracts;
+
+public enum AbstractStatus
+{
+}

@@ -1,0 +1,5 @@
+namespace dalrimex.Programme.Core.Domain.Activities;
+
+public enum ActivityInvitationStatus
+{
+}

@@ -1,0 +1,5 @@
+namespace dalrimex.Programme.Core.Domain.Sessions;
+
+public enum SessionStatus
+{
+}

@@ -1,0 +1,5 @@
+namespace dalrimex.Role.Core.Domain.Roles;
+
+public enum RoleScope
+{
+}

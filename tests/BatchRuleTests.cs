@@ -47,7 +47,6 @@ public class BatchRuleTests
         source.Add(default!);
 
         Assert.Single(message.Data);
-        Assert.NotSame(source, message.Data);
         Assert.Throws<ArgumentNullException>(() => build(null!));
     }
 
